@@ -49,12 +49,35 @@ namespace NinjaTrader.Data
 			get { return list.Count; }
 		}
 
-		public double GetOpen(int index)		{ return list[index].Open; }
-		public double GetHigh(int index)		{ return list[index].High; }
-		public double GetLow(int index)			{ return list[index].Low; }
-		public double GetClose(int index)		{ return list[index].Close; }
-		public DateTime GetTime(int index)		{ return list[index].Time; }
-		public long GetVolume(int index)		{ return list[index].Volume; }
+		public double GetOpen(int index)
+		{
+			return list[index].Open;
+		}
+
+		public double GetHigh(int index)
+		{
+			return list[index].High;
+		}
+
+		public double GetLow(int index)
+		{
+			return list[index].Low;
+		}
+
+		public double GetClose(int index)
+		{
+			return list[index].Close;
+		}
+
+		public DateTime GetTime(int index)
+		{
+			return list[index].Time;
+		}
+
+		public long GetVolume(int index)
+		{
+			return list[index].Volume;
+		}
 
 		internal void Add(double open, double high, double low, double close, DateTime time, long volume)
 		{
