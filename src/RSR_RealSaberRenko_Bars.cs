@@ -982,9 +982,9 @@ namespace NinjaTrader.NinjaScript.BarsTypes
 				// the trigger are folded into the closing bar.
 				bool upClose		= close.ApproxCompare(upTrigger) >= 0;
 				double closeTrigger	= upClose ? upTrigger : downTrigger;
-				int mergedBars		= (int) Math.Round((upClose ? close - closeTrigger
+				int overshootTicks	= (int) Math.Round((upClose ? close - closeTrigger
 					: closeTrigger - close) / tickSize);
-				int brickCount		= mergedBars > 0 ? mergedBars/offsetTicks : 0;
+				int brickCount		= overshootTicks > 0 ? overshootTicks/offsetTicks : 0;
 				double openPrice	= upClose ? closeTrigger + brickCount * offsetSize
 					: closeTrigger - brickCount * offsetSize;
 				double mergedHigh	= Math.Max(formHigh, openPrice);
